@@ -1,0 +1,7 @@
+namespace Ixsato.Licence.Services.Models
+{
+    public class ForgotPassword
+    {
+        public string Email { get; set; }
+    }
+}
