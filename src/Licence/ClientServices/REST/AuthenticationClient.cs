@@ -1,7 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
 using Ixsato.Licence.ClientServices.REST.Common;
-using Ixsato.Licence.ClientServices.REST.Services;
 
 namespace Ixsato.Licence.ClientServices.REST
 {

@@ -1,6 +1,33 @@
 namespace Ixsato.Licence.Common.Licence
 {
     /// <summary>
+    /// Class handling the success of requests.
+    /// </summary>
+    public class RequestResult
+    {
+        /// <summary>
+        /// Constructor of Request Result.
+        /// </summary>
+        /// <param name="success">True if the request is successful otherwise false.</param>
+        /// <param name="exception">The exception thrown if an error occurred.</param>
+        public RequestResult(bool success, System.Exception exception = null)
+        {
+            Success = success;
+            Exception = exception;
+        }
+
+        /// <summary>
+        /// True if the request is successful otherwise false.
+        /// </summary>
+        public bool Success { get; }
+
+        /// <summary>
+        /// The exception thrown if an error occurred.
+        /// </summary>
+        public System.Exception Exception { get; }
+    }
+
+    /// <summary>
     /// Class handling the result of requests.
     /// </summary>
     /// <typeparam name="T">The type of the object the request return.</typeparam>
