@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using Ixsato.Licence.ClientServices.REST.Common;
 using Ixsato.Licence.Database.Enums;
 using Ixsato.Licence.Services.Models;
-using Ixsato.LicenseLT.ClientServices;
+using Ixsato.Licence.ClientServices.REST;
 using Ixsato.LicenseLT.UI;
 using CreateUserInfo = Ixsato.Licence.Services.Models.CreateUserInfo;
 using UserSettings = Ixsato.Licence.Services.Models.UserSettings;

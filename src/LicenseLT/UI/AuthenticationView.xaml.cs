@@ -26,5 +26,20 @@ namespace Ixsato.LicenseLT.UI
             authenticationVM.LoadToken();
             authenticationVM.Title = title;
         }
+
+        private async void Login_Click(object sender, RoutedEventArgs e)
+        {
+            if (await authenticationVM.Login(PasswordBox.Password)) DialogResult = true;
+        }
+
+        private async void CreateAccount_Click(object sender, RoutedEventArgs e)
+        {
+            await authenticationVM.CreateAccount();
+        }
+
+        private void Logout_Click(object sender, RoutedEventArgs e)
+        {
+            authenticationVM.Logout();
+        }
     }
 }
