@@ -23,7 +23,7 @@ namespace Ixsato.LicenseLT
             var iv = NewIv();
             var data = EncryptStringToBytes_Aes(text, key, iv);
             Directory.CreateDirectory(Path.GetDirectoryName(fileName));
-            using (FileStream fs = File.OpenWrite(fileName))
+            using (FileStream fs = File.Create(fileName))
             {
                 fs.Write(key, 0, key.Length);
                 fs.Write(iv, 0, iv.Length);

@@ -413,6 +413,10 @@ namespace Ixsato.LicenseLT
             try
             {
                 valid = ValidateLicenseFile();
+                LicenseInfo.IsValid = valid;
+                LicenseInfo.ContractExpirationDate = GetLicenseExpirationDate();
+                LicenseInfo.OfflineExpirationDate = GetLicenseOfflineExpirationDate();
+                LicenseInfo.FeatureCode = GetFeatureCode();
                 var message = "Validate license file successful";
                 LicenseInfo.AddMessage(LicenseInfo.MessageSeverity.Info, message);
                 Log(message);

@@ -35,8 +35,8 @@ namespace Ixsato.Licence.ClientServices.REST
                     return null;
                 }
                 // Surrounding quotes, as often pasted into environment variables, are stripped
-                // before whitespace is trimmed.
-                return value.Trim('"').Trim();
+                // together with the whitespace around and inside them.
+                return value.Trim().Trim('"').Trim();
             }
             catch
             {

@@ -29,7 +29,8 @@ namespace Ixsato.Licence.Services.Core.Helpers
 
                     EncryptionHelper.EncryptStream(stream, outputStream, key, iv);
 
-                    cipherstream = outputStream;
+                    // A copy, open and at its start: outputStream is disposed when this block ends.
+                    cipherstream = new MemoryStream(outputStream.ToArray());
                 }
 
                 stream.Flush();
