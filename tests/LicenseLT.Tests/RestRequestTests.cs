@@ -18,13 +18,10 @@ namespace LicenseLT.Tests
         private Task<object> Execute(Func<HttpRequestMessage, HttpResponseMessage> answer) =>
             new RestRequest("http://h.example", new FakeHttpClient(_requests, answer)).SetVerb(HttpVerbs.Get).SetRoute("r").ExecuteAsync<object>();
 
-        private static string ServiceError(string code, string innerError = null) =>
-            Newtonsoft.Json.JsonConvert.SerializeObject(new ApiServerResponseException { Error = new ApiServerErrorException { Code = code, InnerError = innerError } });
-
         [Fact]
         public async Task ServiceError_IsBuiltByTheFactoryOfItsType()
         {
-            var body = ServiceError("ApiResponseException", "{\"Message\":\"ignored\",\"StatusCode\":500,\"Type\":601,\"Datas\":{\"method\":\"Get\",\"description\":\"disk full\"}}");
+            var body = FakeHttpClient.ServiceError("ApiResponseException", "{\"Message\":\"ignored\",\"StatusCode\":500,\"Type\":601,\"Datas\":{\"method\":\"Get\",\"description\":\"disk full\"}}");
 
             var e = await Assert.ThrowsAsync<ApiInternalServerErrorException>(() => Execute(r => FakeHttpClient.Answer(HttpStatusCode.InternalServerError, body)));
 
@@ -36,7 +33,7 @@ namespace LicenseLT.Tests
         [Fact]
         public async Task UnsupportedApiVersion_IsABadRequest()
         {
-            var e = await Assert.ThrowsAsync<ApiBadRequestException>(() => Execute(r => FakeHttpClient.Answer(HttpStatusCode.BadRequest, ServiceError("UnsupportedApiVersion"))));
+            var e = await Assert.ThrowsAsync<ApiBadRequestException>(() => Execute(r => FakeHttpClient.Answer(HttpStatusCode.BadRequest, FakeHttpClient.ServiceError("UnsupportedApiVersion"))));
 
             Assert.Equal(ExceptionType.BadRequestException_UnsupportedApiVersion, e.ExceptionType);
             Assert.Equal("Version d'API non prise en charge", e.Message);

@@ -59,8 +59,14 @@ namespace LicenseLT.Tests
         public static HttpResponseMessage Refuse(HttpRequestMessage request)
         {
             var refusal = new ApiResponseException { Message = RefusalMessage, StatusCode = HttpStatusCode.Unauthorized, Type = ExceptionType.UnauthorizedException_CredentialsError };
-            return Answer(HttpStatusCode.Unauthorized, JsonConvert.SerializeObject(new ApiServerResponseException { Error = new ApiServerErrorException { Code = "ApiResponseException", InnerError = JsonConvert.SerializeObject(refusal) } }));
+            return Answer(HttpStatusCode.Unauthorized, ServiceError("ApiResponseException", JsonConvert.SerializeObject(refusal)));
         }
+
+        /// <summary>
+        /// The service's error body with the given code and inner error.
+        /// </summary>
+        public static string ServiceError(string code, string innerError = null) =>
+            JsonConvert.SerializeObject(new ApiServerResponseException { Error = new ApiServerErrorException { Code = code, InnerError = innerError } });
     }
 
     /// <summary>
