@@ -336,6 +336,13 @@ namespace Ixsato.LicenseLT
 
         private ShowLoginDialogResult ShowLoginDialog(IntPtr owner = default)
         {
+            if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
+            {
+                var staResult = ShowLoginDialogResult.Unknown;
+                StaThreadWrapper(() => staResult = ShowLoginDialog(owner)).Join();
+                return staResult;
+            }
+
             bool? defaultDialogResult = null;
             ShowLoginDialogResult result;
             string message;
@@ -387,7 +394,7 @@ namespace Ixsato.LicenseLT
             return result;
         }
 
-        private static void StaThreadWrapper(Action action)
+        private static Thread StaThreadWrapper(Action action)
         {
             var thread = new Thread(o =>
             {
@@ -396,6 +403,7 @@ namespace Ixsato.LicenseLT
 
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+            return thread;
         }
         
         private bool ValidateLicenseFileInternal()
