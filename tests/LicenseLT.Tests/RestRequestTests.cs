@@ -72,16 +72,25 @@ namespace LicenseLT.Tests
         }
 
         [Fact]
-        public async Task QueryParameters_RepeatArraysSendEnumsAsIntsSkipNullsAndEscapeHash()
+        public async Task QueryParameters_RepeatArraysSendEnumsAsIntsSkipNullsAndEscapeEachValue()
         {
             var request = new RestRequest("http://h.example", new FakeHttpClient(_requests, r => FakeHttpClient.Answer(HttpStatusCode.OK, "null")))
                 .SetVerb(HttpVerbs.Get)
                 .SetRoute("api/v2.0/licences")
-                .SetQueryParameters(new Dictionary<string, object> { { "id", new[] { 1, 2 } }, { "type", LicenceType.Share }, { "skip", null }, { "q", "a#b" } });
+                .SetQueryParameters(new Dictionary<string, object> { { "id", new[] { 1, 2 } }, { "type", LicenceType.Share }, { "skip", null }, { "q", "a#b&c=d+e" } });
 
             await request.ExecuteAsync<object>();
 
-            Assert.Equal("http://h.example/api/v2.0/licences?id=1&id=2&type=2&q=a%23b", _requests[0].RequestUri.OriginalString);
+            Assert.Equal("http://h.example/api/v2.0/licences?id=1&id=2&type=2&q=a%23b%26c%3Dd%2Be", _requests[0].RequestUri.OriginalString);
+        }
+
+        [Fact]
+        public void DefaultClient_MadeBeforeTheTimeoutIsSet_KeepsHttpClientsTimeout()
+        {
+            using (var request = new RestRequest("http://h.example").AddHeader("Token", "t"))
+            {
+                Assert.Equal(TimeSpan.FromSeconds(100), request.Client.Timeout);
+            }
         }
 
         [Theory]

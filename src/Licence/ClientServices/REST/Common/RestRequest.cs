@@ -29,15 +29,15 @@ namespace Ixsato.Licence.ClientServices.REST.Common
         public string Hostname { get; }
         /// <summary>
         /// The client is made on first use and picks up the Timeout current at that moment. A
-        /// Timeout of 0 at that point gives a zero TimeSpan.
+        /// Timeout of 0 at that point leaves HttpClient's own default.
         /// </summary>
-        public IHttpClient Client => _client ?? (_client = new RestHttpClient { Timeout = TimeSpan.FromSeconds(Timeout) });
+        public IHttpClient Client => _client ?? (_client = Timeout > 0 ? new RestHttpClient { Timeout = TimeSpan.FromSeconds(Timeout) } : new RestHttpClient());
         private IHttpClient _client;
         private readonly Dictionary<string, string> _headers = new Dictionary<string, string>();
         private readonly Dictionary<string, string[]> _queryParameters = new Dictionary<string, string[]>();
         /// <summary>
-        /// Only "#" is rewritten, after Uri.EscapeUriString, because that call leaves "#" as is and
-        /// the server would then read the rest of the address as a fragment.
+        /// Only "#" is rewritten in the host and route, after Uri.EscapeUriString, because that call
+        /// leaves "#" as is and the server would then read the rest of the address as a fragment.
         /// </summary>
         private Dictionary<string, string> _escapes = new Dictionary<string, string>
         {
@@ -241,6 +241,10 @@ namespace Ixsato.Licence.ClientServices.REST.Common
                 sb.Append($"/{Route}");
             }
 
+            // Each query key and value is escaped on its own below, so "&", "=" and "+" in a value
+            // stay part of it.
+            sb = new StringBuilder(_escapeSpecialCharacters(Uri.EscapeUriString(sb.ToString())));
+
             if (QueryParameters.Count > 0)
             {
                 sb.Append("?");
@@ -271,12 +275,12 @@ namespace Ixsato.Licence.ClientServices.REST.Common
                         {
                             sb.Append("&");
                         }
-                        sb.Append($"{queryParameter.Key}={value}");
+                        sb.Append($"{Uri.EscapeDataString(queryParameter.Key)}={Uri.EscapeDataString(value)}");
                     }
                 }
             }
 
-            return _escapeSpecialCharacters(Uri.EscapeUriString(sb.ToString()));
+            return sb.ToString();
         }
 
         private async Task<T> _getResponseResult<T>(HttpResponseMessage response)
