@@ -75,7 +75,8 @@ namespace Ixsato.Licence.Services.Exceptions
         {
             if (_exceptionFactories == null)
             {
-                _exceptionFactories = new Dictionary<ExceptionType, MethodInfo>();
+                // Built whole before it is published, so another thread never sees it half filled.
+                var exceptionFactories = new Dictionary<ExceptionType, MethodInfo>();
                 
                 foreach (Type type in Assembly.GetExecutingAssembly().GetTypes().Where(t => typeof(ApiException).IsAssignableFrom(t)))
                 {
@@ -83,12 +84,14 @@ namespace Ixsato.Licence.Services.Exceptions
                     {
                         ExceptionFactoryAttribute factoryAttribute = factoryMethodInfo.GetCustomAttribute<ExceptionFactoryAttribute>();
                         
-                        if (!_exceptionFactories.ContainsKey(factoryAttribute.Type))
-                            _exceptionFactories.Add(factoryAttribute.Type, factoryMethodInfo);
+                        if (!exceptionFactories.ContainsKey(factoryAttribute.Type))
+                            exceptionFactories.Add(factoryAttribute.Type, factoryMethodInfo);
                         else
                             Console.WriteLine($"WARNING : ExceptionFactory for type {factoryAttribute.Type} has been defined more than once on {type.Name}.");
                     }
                 }
+
+                _exceptionFactories = exceptionFactories;
             }
 
             return _exceptionFactories.TryGetValue(exceptionType, out factoryMethod);
