@@ -29,7 +29,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
         /// </summary>
         protected T ApiGet<T>(Dictionary<string, object> queryParameters = null, string route = null) 
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return request.SetVerb(HttpVerbs.Get)
                     .SetRoute(_computeRoute(route))
@@ -43,7 +43,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
         /// </summary>
         protected T ApiGet<T>(Services.Models.Token token, Dictionary<string, object> queryParameters = null, string route = null) 
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return request.SetVerb(HttpVerbs.Get)
                     .SetRoute(_computeRoute(route))
@@ -55,7 +55,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected T ApiPost<T>(object body, string route = null) 
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return request.SetVerb(HttpVerbs.Post)
                     .SetRoute(_computeRoute(route))
@@ -70,7 +70,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
         /// </summary>
         protected T ApiPost<T>(Services.Models.Token token, object body, Dictionary<string, object> queryParameters = null, string route = null) 
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return request.SetVerb(HttpVerbs.Post)
                     .SetRoute(_computeRoute(route))
@@ -83,7 +83,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected T ApiPut<T>(object body, string route = null) 
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return request.SetVerb(HttpVerbs.Put)
                     .SetRoute(_computeRoute(route))
@@ -94,7 +94,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected T ApiPut<T>(Services.Models.Token token, object body, Dictionary<string, object> queryParameters = null, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return request.SetVerb(HttpVerbs.Put)
                     .SetRoute(_computeRoute(route))
@@ -107,7 +107,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected T ApiDelete<T>(Services.Models.Token token, Dictionary<string, object> queryParameters = null, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return request.SetVerb(HttpVerbs.Delete)
                     .SetRoute(_computeRoute(route))
@@ -124,7 +124,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
         /// </summary>
         protected async Task<T> ApiGetAsync<T>(Dictionary<string, object> queryParameters = null, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return await request.SetVerb(HttpVerbs.Get)
                     .SetRoute(_computeRoute(route))
@@ -135,7 +135,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected async Task<T> ApiGetAsync<T>(Services.Models.Token token, Dictionary<string, object> queryParameters = null, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return await request.SetVerb(HttpVerbs.Get)
                     .SetRoute(_computeRoute(route))
@@ -150,7 +150,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
         /// </summary>
         protected async Task<T> ApiPostAsync<T>(object body = null, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return await request.SetVerb(HttpVerbs.Post)
                     .SetRoute(_computeRoute(route))
@@ -161,7 +161,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected async Task<T> ApiPostAsync<T>(Services.Models.Token token, object body = null, Dictionary<string, object> queryParameters = null, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return await request.SetVerb(HttpVerbs.Post)
                     .SetRoute(_computeRoute(route))
@@ -174,7 +174,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected async Task<T> ApiPutAsync<T>(object body, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return await request.SetVerb(HttpVerbs.Put)
                     .SetRoute(_computeRoute(route))
@@ -185,7 +185,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected async Task<T> ApiPutAsync<T>(Services.Models.Token token, object body, Dictionary<string, object> queryParameters = null, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return await request.SetVerb(HttpVerbs.Put)
                     .SetRoute(_computeRoute(route))
@@ -198,7 +198,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
 
         protected async Task<T> ApiDeleteAsync<T>(Services.Models.Token token, Dictionary<string, object> queryParameters = null, string route = null)
         {
-            using (var request = _initRestRequet())
+            using (var request = _initRestRequest())
             {
                 return await request.SetVerb(HttpVerbs.Delete)
                     .SetRoute(_computeRoute(route))
@@ -226,7 +226,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
         /// The timeout comes from the options, 200 by default, in whatever unit RestRequest
         /// applies.
         /// </summary>
-        RestRequest _initRestRequet()
+        RestRequest _initRestRequest()
         {
             return new RestRequest(Hostname, _httpClient) { Timeout = _options.ConnectionTimeout };
         }
