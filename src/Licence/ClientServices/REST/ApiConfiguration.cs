@@ -16,7 +16,7 @@ namespace Ixsato.Licence.ClientServices.REST
         {
             get
             {
-                var hostname = TryReadSystemVariableOverload() ?? DEFAULT_HOST_NAME;
+                var hostname = TryReadSystemVariableOverride() ?? DEFAULT_HOST_NAME;
                 return new RestApiServiceOptions { Hostname = hostname };
             }
         }
@@ -25,7 +25,7 @@ namespace Ixsato.Licence.ClientServices.REST
         /// Returns null when the variable is unset or blank, or when reading it throws, so the
         /// caller falls back to the default host.
         /// </summary>
-        private static string TryReadSystemVariableOverload()
+        private static string TryReadSystemVariableOverride()
         {
             try
             {
