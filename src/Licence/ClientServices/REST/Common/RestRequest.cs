@@ -317,7 +317,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
             return value;
         }
 
-        private Ixsato.Licence.Services.Exceptions.ApiException _getException(HttpResponseMessage response)
+        private ApiException _getException(HttpResponseMessage response)
         {
             var content = response.Content.ReadAsStringAsync().Result;
 
@@ -325,7 +325,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
             // reason phrase.
             if (string.IsNullOrWhiteSpace(content) || content.Equals("{}"))
             {
-                return Ixsato.Licence.Services.Exceptions.ApiException.Default(response.StatusCode, response.ReasonPhrase);
+                return ApiException.Default(response.StatusCode, response.ReasonPhrase);
             }
 
             try
@@ -337,7 +337,7 @@ namespace Ixsato.Licence.ClientServices.REST.Common
                 switch (serverResponse.Error.Code)
                 {
                     case "ApiResponseException":
-                        return Ixsato.Licence.Services.Exceptions.ApiException.FromResponse(JsonConvert.DeserializeObject<ApiResponseException>(serverResponse.Error.InnerError));
+                        return ApiException.FromResponse(JsonConvert.DeserializeObject<ApiResponseException>(serverResponse.Error.InnerError));
 
                     case "UnsupportedApiVersion":
                         return ApiBadRequestException.UnsupportedApiVersion();
@@ -346,9 +346,9 @@ namespace Ixsato.Licence.ClientServices.REST.Common
                         throw new InvalidOperationException();
                 }
             }
-            catch (Exception ex) when (!(ex is Ixsato.Licence.Services.Exceptions.ApiException))
+            catch (Exception ex) when (!(ex is ApiException))
             {
-                return Ixsato.Licence.Services.Exceptions.ApiException.Default(response.StatusCode, content);
+                return ApiException.Default(response.StatusCode, content);
             }
         }
         public void Dispose()
