@@ -22,7 +22,7 @@ namespace Ixsato.LicenseLT
         public override string ToString()
         {
             var dashes = new string('-', 10);
-            return $"\r\n{dashes}\r\nLicense info:\r\n{dashes}\r\nIsValid:{"\t"}{IsValid}\r\nOfflineExpirationDate:{"\t"}{OfflineExpirationDate}\r\nTrueLicenceExpirationDate:{"\t"}{ContractExpirationDate}\r\nFeatureCode:{"\t"}{FeatureCode}\r\n{dashes}\r\nMessages: \r\n{string.Join("\r\n", Messages.Select(m => m.ToString()))}";
+            return $"\r\n{dashes}\r\nLicense info:\r\n{dashes}\r\nIsValid:\t{IsValid}\r\nOfflineExpirationDate:\t{OfflineExpirationDate}\r\nTrueLicenceExpirationDate:\t{ContractExpirationDate}\r\nFeatureCode:\t{FeatureCode}\r\n{dashes}\r\nMessages: \r\n{string.Join("\r\n", Messages.Select(m => m.ToString()))}";
         }
 
         public class Message
