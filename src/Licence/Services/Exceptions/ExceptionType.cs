@@ -12,13 +12,11 @@ namespace Ixsato.Licence.Services.Exceptions
     public enum ExceptionType
     {
         /// <summary>
+        /// 400. Requête incorrrecte.
         /// The attribute marks this member as the default for status 400. The codes are grouped by
         /// hundreds: 0 to 23 are 400.
         /// </summary>
         [DefaultExceptionType((int)HttpStatusCode.BadRequest)]
-        /// <summary>
-        /// 400. Requête incorrrecte.
-        /// </summary>
         BadRequestException_Default = 0,
 
         /// <summary>
@@ -137,13 +135,11 @@ namespace Ixsato.Licence.Services.Exceptions
         BadRequestException_userAgreement_GDPR_NotAccepted = 23,
 
         /// <summary>
+        /// 401. Non autorisé.
         /// The attribute marks this member as the default for status 401, and the 200 range covers
         /// the 401 codes.
         /// </summary>
         [DefaultExceptionType((int)HttpStatusCode.Unauthorized)]
-        /// <summary>
-        /// 401. Non autorisé.
-        /// </summary>
         UnauthorizedException_Default = 200,
 
         /// <summary>
@@ -177,14 +173,12 @@ namespace Ixsato.Licence.Services.Exceptions
         UnauthorizedException_InvalidTargetUserRole = 206,
 
         /// <summary>
+        /// 404. Introuvable.
         /// The attribute marks this member as the default for status 404, and the 400 range covers
         /// the 404 codes. This makes NotFoundException_InvalidPackageId equal 404 by coincidence,
         /// not because of its status.
         /// </summary>
         [DefaultExceptionType((int)HttpStatusCode.NotFound)]
-        /// <summary>
-        /// 404. Introuvable.
-        /// </summary>
         NotFoundException_Default = 400,
 
         /// <summary>
@@ -248,14 +242,12 @@ namespace Ixsato.Licence.Services.Exceptions
         NotFoundException_InvalidHardwareId = 412,
 
         /// <summary>
+        /// 500. Erreur interne du serveur.
         /// The attribute marks this member as the default for status 500, and the 600 range covers
         /// the 500 codes. The numeric values are part of the contract shared with the server, so
         /// they must not be renumbered.
         /// </summary>
         [DefaultExceptionType((int)HttpStatusCode.InternalServerError)]
-        /// <summary>
-        /// 500. Erreur interne du serveur.
-        /// </summary>
         InternalServerErrorException_Default = 600,
 
         /// <summary>
